@@ -87,11 +87,9 @@ public class CarGameplay : MonoBehaviour
                 // and is cleared after the loop.
                 if (!ispartical)
                 {
-                    Instantiate(partical_prefab, point.point, Quaternion.identity);
+                    particalobject = Instantiate(partical_prefab, point.point, Quaternion.identity);
 
-                      // The clone is looked up by name so killSelf can destroy it two seconds
-                      // later.
-                      particalobject = GameObject.Find("explosion_asteroid(Clone)");
+                      // killSelf destroys this clone two seconds later.
                     killSelf(2.0f);
                     ispartical = true;
                 }
@@ -120,7 +118,7 @@ public class CarGameplay : MonoBehaviour
 
     public IEnumerator killNow(float timeKill)
     {
-
+        GameObject particalobject = this.particalobject;
         yield return new WaitForSeconds(timeKill);
 
         Destroy(particalobject);

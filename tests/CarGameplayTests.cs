@@ -33,8 +33,9 @@ public class CarGameplayTests
     public void CrashClearsItsExplosionAndFailsTheLevel()
     {
         Program.Load();
+        GameObject earlier = new GameObject("explosion_asteroid(Clone)");
         Program.Crash();
-        Assert.Null(GameObject.Find("explosion_asteroid(Clone)"));
+        Assert.Same(earlier, GameObject.Find("explosion_asteroid(Clone)"));
         Assert.False(GamePlay.GameStart);
     }
 }
