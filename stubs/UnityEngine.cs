@@ -35,7 +35,6 @@ public class GameObject : Object
     }
 
     public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
-    public static GameObject Find(string name) => objects.Find(o => o.name == name);
 
     public void SendMessage(string method, params object[] args) => components.ForEach(c => c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(c, args));
 }

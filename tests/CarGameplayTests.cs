@@ -35,7 +35,7 @@ public class CarGameplayTests
         Program.Load();
         GameObject earlier = new GameObject("explosion_asteroid(Clone)");
         Program.Crash();
-        Assert.Same(earlier, GameObject.Find("explosion_asteroid(Clone)"));
+        Assert.Same(earlier, GameObject.objects.Find(o => o.name == "explosion_asteroid(Clone)"));
         Assert.False(GamePlay.GameStart);
     }
 }
